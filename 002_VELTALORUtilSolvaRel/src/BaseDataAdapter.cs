@@ -409,6 +409,7 @@ namespace VELTALOR.Util.SolvaRel
 					if (!rdr.HasRows)
 						return null;
 
+					rdr.Read();
 					object[] resultRow = new object[rdr.FieldCount];
 					rdr.GetValues(resultRow);
 
