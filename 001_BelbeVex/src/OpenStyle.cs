@@ -8,6 +8,7 @@ using VELTALOR.GS;
 using BelbeVex.Peers;
 using BelbeVex.CustomControls;
 using VELTALOR.Database;
+using DataObject = VELTALOR.Database.DataObject;
 
 namespace BelbeVex
 {
