@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 . stubs/services.sh
 dotnet build BelbeVex.slnx -nologo -v q
 cd tests/bin/Debug/net48
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll -noshadow
+mono xunit.console.exe Tests.dll -noshadow

@@ -1,7 +1,12 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BelbeVex;
+using BelbeVex.Peers;
 using VELTALOR.Util.SolvaRel;
 using Xunit;
 
@@ -14,6 +19,10 @@ using Xunit;
 static class TestEnvironment
 {
 	public const string MirrorProxy = "http://127.0.0.1:8089/";
+	/// <summary>
+	/// The ConnectionString setting of BelbeVex.exe.config with the stand-in database's password
+	/// </summary>
+	public const string ConnectionString = "Server=127.0.0.1;Port=3306;Database=belbevex;User ID=belbevex;Password=belbevex";
 
 	static TestEnvironment()
 	{
@@ -21,6 +30,63 @@ static class TestEnvironment
 		Directory.CreateDirectory(data);
 		Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
 		SolvaRel.Proxy = new WebProxy(MirrorProxy);
+		// as the start does
+		CreatorSuiteConstants.Main();
+		IconSelectorPeer.LoadIcons();
+	}
+
+	/// <summary>
+	/// Lets the forms' background workers report back on the test thread, through DoEvents
+	/// </summary>
+	public static void UseFormsThread()
+	{
+		SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+	}
+
+	public static void ConnectDatabase()
+	{
+		Assert.True(DatabasePeer.Connect(ConnectionString));
+	}
+
+	public static void WaitFor(Func<bool> condition)
+	{
+		DateTime until = DateTime.Now.AddSeconds(30);
+		while (!condition())
+		{
+			if (DateTime.Now > until)
+				throw new TimeoutException();
+			Application.DoEvents();
+			Thread.Sleep(10);
+		}
+	}
+
+	public static T Find<T>(Control parent, string name) where T : Control
+	{
+		return (T)parent.Controls.Find(name, true).Single();
+	}
+
+	/// <summary>
+	/// Runs the action on the first form of that type that opens (a modal dialog, say)
+	/// </summary>
+	public static void WhenShown(string formType, Action<Form> action)
+	{
+		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+		timer.Interval = 50;
+		timer.Tick += (sender, e) =>
+		{
+			Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType && f.Visible);
+			if (form == null)
+				return;
+			timer.Stop();
+			action(form);
+		};
+		timer.Start();
+	}
+
+	public static object Call(object target, string method, params object[] arguments)
+	{
+		return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+			.Invoke(target, arguments);
 	}
 
 	/// <summary>

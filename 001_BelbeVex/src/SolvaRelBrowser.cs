@@ -425,7 +425,7 @@ namespace BelbeVex
                 // Name match is a case-insensitive substring, and the ID must equal the text
                 // exactly. For example, "12" matches model 12 and any name containing "12".
                 itemBindingSource.DataSource = m_itemModelsList.Where(i => i.Name.ToLower().Contains(itemModelSearchTextbox.Text.ToLower())
-                                                                        || i.ModelId.ToString() == itemModelSearchTextbox.Text);
+                                                                        || i.ModelId.ToString() == itemModelSearchTextbox.Text).ToList();
             }
             else
             {
@@ -471,7 +471,7 @@ namespace BelbeVex
             if (mobModelSearchTextbox.Text.Trim() != string.Empty)
             {
                 mobBindingSource.DataSource = m_mobModelsList.Where(i => i.Name.ToLower().Contains(mobModelSearchTextbox.Text.ToLower())
-                                                                        || i.ModelId.ToString() == mobModelSearchTextbox.Text);
+                                                                        || i.ModelId.ToString() == mobModelSearchTextbox.Text).ToList();
             }
             else
             {

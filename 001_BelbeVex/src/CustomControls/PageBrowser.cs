@@ -41,8 +41,8 @@ namespace BelbeVex.CustomControls
         private int m_currentPage = 1;
         private int m_entriesPerPage = 1;
         private int m_totalEntriesCount = 0;
-        private string m_labelCurrentShownEntriesLabel = "{0} - {1} / {2}";
-        private string m_labelTotalPages = "/ {0}";
+        private string m_labelCurrentShownEntriesLabel = "Entry {0} to {1} of {2}";
+        private string m_labelTotalPages = "of {0}";
 
         private Button firstPageButton = new Button();
         private Button previousPageButton = new Button();
@@ -61,6 +61,11 @@ namespace BelbeVex.CustomControls
             panel.WrapContents = false;
             foreach (Button button in new Button[] { firstPageButton, previousPageButton, nextPageButton, lastPageButton })
                 button.Size = new System.Drawing.Size(32, 23);
+            firstPageButton.Name = "firstPageButton";
+            previousPageButton.Name = "previousPageButton";
+            nextPageButton.Name = "nextPageButton";
+            lastPageButton.Name = "lastPageButton";
+            shownEntriesLabel.Name = "shownEntriesLabel";
             firstPageButton.Text = "<<";
             previousPageButton.Text = "<";
             nextPageButton.Text = ">";
