@@ -40,7 +40,7 @@ namespace RegExControls
 		private void CheckText()
 		{
 			string pattern = m_preset == RegexPresets.Integer ? "^-?[0-9]+$" : m_expression;
-			bool valid = string.IsNullOrEmpty(pattern) || Regex.IsMatch(Text ?? "", pattern);
+			bool valid = string.IsNullOrEmpty(pattern) || TextLength == 0 || Regex.IsMatch(Text ?? "", pattern);
 			BackColor = valid ? SystemColors.Window : Color.MistyRose;
 		}
 	}

@@ -20,6 +20,7 @@ namespace BelbeVex.CustomControls
             iconPicture.Location = new Point(3, 3);
             iconPicture.Size = new Size(32, 32);
             iconPicture.SizeMode = PictureBoxSizeMode.Zoom;
+            iconPicture.BorderStyle = BorderStyle.FixedSingle;
             iconIdLabel.Location = new Point(41, 11);
             iconIdLabel.AutoSize = true;
             Size = new Size(210, 38);
