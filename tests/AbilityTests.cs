@@ -7,7 +7,6 @@ using BelbeVex.CustomControls;
 using BelbeVex.DataObjects;
 using BelbeVex.Peers;
 using BelbeVex.Views;
-using VELTALOR.Database;
 using VELTALOR.Database.Attributes;
 using Xunit;
 
@@ -16,24 +15,12 @@ public class AbilityTests
 	/// <summary>
 	/// An ability with two members that the form has no control for
 	/// </summary>
-	class NotedAbility : DBAbility, IBaseDataObject
+	class NotedAbility : DBAbility
 	{
-		private List<CustomField> m_customFields = new List<CustomField>();
-
 		[DataElement]
 		public string Note { get; set; }
 		[DataElement]
 		public int Rank { get; set; }
-
-		public List<CustomField> CustomFields
-		{
-			get { return m_customFields; }
-		}
-
-		public override string TableName
-		{
-			get { return "DBAbility"; }
-		}
 	}
 
 	public AbilityTests()
@@ -57,6 +44,8 @@ public class AbilityTests
 			TextBox keyName = TestEnvironment.Find<TextBox>(screen, "ability_keyname_textbox");
 			TextBox iconId = TestEnvironment.Find<TextBox>(screen, "ability_icon_id_textbox");
 			Button ok = TestEnvironment.Find<Button>(screen, "okButton");
+			Assert.True(TestEnvironment.Find<TextBox>(screen, "AbilityID").ReadOnly);
+			Assert.True(TestEnvironment.Find<TextBox>(screen, "LastTimeRowUpdated").ReadOnly);
 			TestEnvironment.Find<TextBox>(screen, "ability_name_textbox").Text = "Test ability";
 
 			ok.PerformClick();

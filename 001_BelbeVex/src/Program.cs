@@ -3,9 +3,10 @@ using System.Configuration;
 using System.Data.Common;
 using System.Net;
 using System.Windows.Forms;
+using BelbeVex.CustomControls;
+using BelbeVex.DataObjects;
 using BelbeVex.Peers;
 using BelbeVex.Views;
-using VELTALOR.Database;
 using VELTALOR.Util.SolvaRel;
 
 namespace BelbeVex
@@ -21,6 +22,7 @@ namespace BelbeVex
 		{
 			CreatorSuiteConstants.Main();
 			Application.EnableVisualStyles();
+			Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
 			IconSelectorPeer.LoadIcons();
 
 			string proxy = ConfigurationManager.AppSettings["Proxy"];
@@ -81,7 +83,11 @@ namespace BelbeVex
 		{
 			AbilityFormControl abilityForm = new AbilityFormControl();
 			abilityForm.Dock = DockStyle.Fill;
-			abilityForm.SetAbility(new DBAbility());
+			abilityForm.CustomFieldsControl = new CustomFieldsControl();
+			abilityForm.CustomFieldsControl.Dock = DockStyle.Bottom;
+			DBAbility ability = new DBAbility();
+			abilityForm.SetAbility(ability);
+			abilityForm.AddCustomFields(ability);
 			abilityForm.SetIconSelectorStatus(true);
 
 			Button okButton = new Button();
@@ -91,15 +97,15 @@ namespace BelbeVex
 
 			Form screen = new Form();
 			screen.Text = "Ability";
-			screen.ClientSize = new System.Drawing.Size(abilityForm.MinimumSize.Width + 40, abilityForm.MinimumSize.Height + 60);
+			screen.ClientSize = new System.Drawing.Size(abilityForm.MinimumSize.Width + 40, abilityForm.MinimumSize.Height + 60 + abilityForm.CustomFieldsControl.PreferredSize.Height);
 			screen.Controls.Add(abilityForm);
+			screen.Controls.Add(abilityForm.CustomFieldsControl);
 			screen.Controls.Add(okButton);
 			okButton.Click += (sender, e) =>
 			{
 				if (!abilityForm.ValidateObject())
 					return;
 
-				DBAbility ability = abilityForm.CurrentAbility;
 				Console.WriteLine("KeyName: {0}\nName: {1}\nDescription: {2}\nIconID: {3}\nImplementation: {4}",
 					ability.KeyName, ability.Name, ability.Description, ability.IconID, ability.Implementation);
 				screen.DialogResult = DialogResult.OK;

@@ -13,8 +13,11 @@ namespace BelbeVex.CustomControls
 
         public CustomFieldsControl()
         {
-            fieldsPanel.Dock = DockStyle.Fill;
-            fieldsPanel.AutoScroll = true;
+            AutoScroll = true;
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            fieldsPanel.Dock = DockStyle.Top;
+            fieldsPanel.AutoSize = true;
             fieldsPanel.ColumnCount = 2;
             fieldsPanel.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             fieldsPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
