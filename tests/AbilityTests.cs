@@ -13,7 +13,8 @@ using Xunit;
 public class AbilityTests
 {
 	/// <summary>
-	/// An ability with two members that the form has no control for
+	/// An ability with members that the form has no control for: properties, one of them left
+	/// empty, and a field
 	/// </summary>
 	class NotedAbility : DBAbility
 	{
@@ -21,6 +22,10 @@ public class AbilityTests
 		public string Note { get; set; }
 		[DataElement]
 		public int Rank { get; set; }
+		[DataElement]
+		public string Origin { get; set; }
+		[DataElement]
+		public string Remark;
 	}
 
 	public AbilityTests()
@@ -147,8 +152,9 @@ public class AbilityTests
 		form.AddCustomFields(ability);
 
 		Dictionary<string, CustomField> fields = ability.CustomFields.ToDictionary(f => f.Name);
-		Assert.Equal(new[] { "AbilityID", "LastTimeRowUpdated", "Note", "Rank" }, fields.Keys.OrderBy(k => k));
+		Assert.Equal(new[] { "AbilityID", "LastTimeRowUpdated", "Note", "Origin", "Rank" }, fields.Keys.OrderBy(k => k));
 		Assert.Equal("first", fields["Note"].Value);
+		Assert.Equal("", fields["Origin"].Value);
 		Assert.Equal(battleCry.AbilityID.ToString(), fields["AbilityID"].Value);
 		Assert.Contains("2024", fields["LastTimeRowUpdated"].Value);
 		Assert.True(TestEnvironment.Find<TextBox>(form.CustomFieldsControl, "LastTimeRowUpdated").ReadOnly);
@@ -176,6 +182,7 @@ public class AbilityTests
 		{
 			Assert.True(missing.Visible);
 			Assert.Equal("first", TestEnvironment.Find<TextBox>(missing, "Note").Text);
+			Assert.Equal("", TestEnvironment.Find<TextBox>(missing, "Origin").Text);
 			TestEnvironment.Find<TextBox>(missing, "Rank").Text = "9";
 			Assert.Equal(9, ability.Rank);
 			Assert.Empty(missing.Controls.Find("KeyName", true));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BelbeVex;
 using BelbeVex.Peers;
@@ -167,22 +166,47 @@ public class OpenStyleTests : IDisposable
 	}
 
 	[Fact]
-	public void WithoutADatabaseItSaysSoAndCloses()
+	public void ASearchOrASortWhileTheStylesAreLoadingIsAppliedOnceTheyAre()
 	{
-		Assert.False(DatabasePeer.Connect("Server=127.0.0.1;Port=1;User ID=nobody;Connection Timeout=2"));
-		string message = null;
-		TestEnvironment.WhenShown("MessageBoxForm", box =>
+		OpenStyle openStyle = new OpenStyle();
+		m_opened.Add(openStyle);
+		using (MySqlConnection locking = new MySqlConnection(TestEnvironment.ConnectionString))
 		{
-			message = string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-				.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
-			box.Close();
-		});
+			locking.Open();
+			new MySqlCommand("LOCK TABLES DBStyle WRITE", locking).ExecuteNonQuery();
+			openStyle.Show();
+			Search(openStyle, "Shield");
+			ClickHeader(Grid(openStyle), "SpecLevelRequirement");
+			new MySqlCommand("UNLOCK TABLES", locking).ExecuteNonQuery();
+		}
+		TestEnvironment.WaitFor(() => Grid(openStyle).Rows.Count > 0);
 
+		List<int> levels = Column(Grid(openStyle), "SpecLevelRequirement").Cast<int>().ToList();
+		Assert.Equal(levels.OrderBy(l => l), levels);
+	}
+
+	[Fact]
+	public void WithoutADatabaseOrWhenLoadingFailsItSaysSoAndCloses()
+	{
+		string message = null;
+		TestEnvironment.WhenMessageShown(text => message = text);
+		Assert.False(DatabasePeer.Connect("Server=127.0.0.1;Port=1;User ID=nobody;Connection Timeout=2"));
 		OpenStyle openStyle = new OpenStyle();
 		m_opened.Add(openStyle);
 		openStyle.Show();
 		TestEnvironment.WaitFor(() => openStyle.IsDisposed);
-
 		Assert.Contains("No connection to Database!", message);
+
+		// the connection is lost after it was made
+		TestEnvironment.ConnectDatabase();
+		TestEnvironment.SetStatic(typeof(DatabasePeer), "m_database", new ObjectDatabase(new DataConnection(
+			"Server=127.0.0.1;Port=1;User ID=nobody;Connection Timeout=2")));
+		message = null;
+		TestEnvironment.WhenMessageShown(text => message = text);
+		openStyle = new OpenStyle();
+		m_opened.Add(openStyle);
+		openStyle.Show();
+		TestEnvironment.WaitFor(() => openStyle.IsDisposed);
+		Assert.Contains("Unable to connect", message);
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,6 +33,7 @@ public class SolvaRelBrowserTests
 	[Fact]
 	public void FillsTreeAndGridsSearchesAndShowsThePictureOfTheSelectedModel()
 	{
+		Control.CheckForIllegalCrossThreadCalls = true;
 		using (SolvaRelBrowser browser = new SolvaRelBrowser())
 		{
 			browser.Show();
@@ -75,9 +77,37 @@ public class SolvaRelBrowserTests
 			tabs.SelectedIndex = 0;
 			PictureBox picture = TestEnvironment.Find<PictureBox>(browser, "modelPicture");
 			tree.SelectedNode = mobs.Nodes[2].Nodes[0];
-			TestEnvironment.WaitFor(() => picture.Image != null);
+			ToolStripItem status = TestEnvironment.Find<StatusStrip>(browser, "statusStrip1").Items["statusLabel"];
+			TestEnvironment.WaitFor(() => picture.Image != null && status.Text == "Ready");
 			Assert.Equal("Horned Demon", TestEnvironment.Find<Label>(browser, "currentModelLabel").Text);
 			Assert.Equal(64, picture.Image.Width);
+		}
+		Control.CheckForIllegalCrossThreadCalls = false;
+	}
+
+	[Fact]
+	public void SaysWhyTheModelsCouldNotBeLoaded()
+	{
+		string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+		// no data folder can be made in a file
+		Environment.SetEnvironmentVariable("XDG_DATA_HOME", "/dev/null");
+		TestEnvironment.SetStatic(typeof(BaseDataAdapter), "m_initialized", false);
+		string message = null;
+		TestEnvironment.WhenMessageShown(text => message = text);
+		try
+		{
+			using (SolvaRelBrowser browser = new SolvaRelBrowser())
+			{
+				browser.Show();
+				TestEnvironment.WaitFor(() => message != null);
+				Assert.Contains("/dev/null", message);
+				Assert.Empty(TestEnvironment.Find<TreeView>(browser, "allModelsTreeView").Nodes);
+			}
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+			BaseDataAdapter.Main();
 		}
 	}
 }

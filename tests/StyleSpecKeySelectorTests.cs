@@ -39,4 +39,15 @@ public class StyleSpecKeySelectorTests
 			Assert.Equal(DialogResult.OK, selector.DialogResult);
 		}
 	}
+
+	[Fact]
+	public void WithoutADatabaseItSaysSoAndDoesNotOpen()
+	{
+		string message = null;
+		TestEnvironment.WhenMessageShown(text => message = text);
+		Assert.False(DatabasePeer.Connect("Server=127.0.0.1;Port=1;User ID=nobody;Connection Timeout=2"));
+		using (StyleSpecKeySelector selector = new StyleSpecKeySelector())
+			Assert.Equal(DialogResult.Cancel, selector.ShowDialog());
+		Assert.Contains("No connection to Database!", message);
+	}
 }

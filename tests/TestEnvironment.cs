@@ -30,6 +30,11 @@ static class TestEnvironment
 		Directory.CreateDirectory(data);
 		Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
 		SolvaRel.Proxy = new WebProxy(MirrorProxy);
+		// Mono's synchronous downloads wait on the thread pool, and each holds one of the few
+		// connections to a server until its worker is done: the model browser's picture workers
+		// would otherwise keep the downloads of the tests after it waiting.
+		ThreadPool.SetMinThreads(100, 100);
+		ServicePointManager.DefaultConnectionLimit = 100;
 		// as the start does
 		CreatorSuiteConstants.Main();
 		IconSelectorPeer.LoadIcons();
@@ -81,6 +86,20 @@ static class TestEnvironment
 			action(form);
 		};
 		timer.Start();
+	}
+
+	/// <summary>
+	/// Closes the first message box that opens and hands on its text
+	/// </summary>
+	public static void WhenMessageShown(Action<string> action)
+	{
+		WhenShown("MessageBoxForm", box =>
+		{
+			string text = string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+				.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+			box.Close();
+			action(text);
+		});
 	}
 
 	public static object Call(object target, string method, params object[] arguments)

@@ -76,6 +76,13 @@ namespace BelbeVex
 
 			worker.RunWorkerCompleted += (sender, e) =>
 			{
+				if (e.Error != null)
+				{
+					MessageBox.Show(e.Error.Message);
+					Close();
+					return;
+				}
+
 				// The completion handler runs after the list is filled, so both tabs are built
 				// from the loaded styles here.
 				Search(string.Empty);
@@ -125,6 +132,12 @@ namespace BelbeVex
 
 		private void Search(string keyword)
 		{
+			// Until the styles are loaded there is nothing to search; loading ends with a search.
+			if (m_styles_holder == null)
+			{
+				return;
+			}
+
 			if (keyword == string.Empty)
 			{
 				// An empty keyword shares the full list itself. Sort always replaces this field
@@ -316,6 +329,7 @@ namespace BelbeVex
 				}
 				else
 				{
+					m_sortByColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
 					m_sortByColumn = dataGridView.Columns[e.ColumnIndex];
 					m_sortOrder = SortOrder.Ascending;
 				}
@@ -326,6 +340,12 @@ namespace BelbeVex
 
 		private void Sort()
 		{
+			// Before the styles are loaded only the column and order are kept for the first search.
+			if (m_search_style_result_holder == null)
+			{
+				return;
+			}
+
 			switch (m_sortByColumn.DataPropertyName)
 			{
 				case "Name":

@@ -32,11 +32,12 @@ namespace BelbeVex
 
         public static string Prompt(string message)
         {
-            PasswordPrompter p = new PasswordPrompter(message);
-
-            if (p.ShowDialog() == DialogResult.OK)
+            using (PasswordPrompter p = new PasswordPrompter(message))
             {
-                return p.Password;
+                if (p.ShowDialog() == DialogResult.OK)
+                {
+                    return p.Password;
+                }
             }
             // Cancel, Esc or closing the window also yields the empty string, the same as an
             // accepted empty entry.

@@ -44,9 +44,8 @@ namespace BelbeVex
 						Console.WriteLine(openStyle.SelectedStyleId);
 					break;
 				case "speckey":
-					// without a database the selector closes itself in its constructor
 					StyleSpecKeySelector specKeySelector = new StyleSpecKeySelector();
-					if (!specKeySelector.IsDisposed && specKeySelector.ShowDialog() == DialogResult.OK)
+					if (specKeySelector.ShowDialog() == DialogResult.OK)
 						Console.WriteLine(specKeySelector.CurrentSpecKey);
 					break;
 				case "implementation":

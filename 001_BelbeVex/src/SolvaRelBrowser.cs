@@ -52,10 +52,16 @@ namespace BelbeVex
                 };
 
             // Because the worker was created on the UI thread, this handler runs back on the UI
-            // thread and can build the tree and grids directly. The lists are complete by then.
+            // thread and can build the tree and grids directly. The lists are complete by then,
+            // unless the worker failed.
             bw.RunWorkerCompleted += (sender2, e2) =>
                 {
                     ResetProgressBar();
+                    if (e2.Error != null)
+                    {
+                        MessageBox.Show(e2.Error.Message);
+                        return;
+                    }
                     SetModelsTreeView();
                     SetItemModelsDataGrid();
                     SetMobModelsDataGrid();
@@ -79,7 +85,7 @@ namespace BelbeVex
 
         private void m_solvaRel_ModelDownloadComplete(object sender, ModelDownloadCompleteEventArgs e)
         {
-            modelPicture.Image = e.DataObject.ModelImage;
+            this.Invoke((MethodInvoker)delegate { modelPicture.Image = e.DataObject.ModelImage; });
             ResetProgressBar();
         }
 

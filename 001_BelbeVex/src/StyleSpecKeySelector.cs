@@ -32,18 +32,18 @@ namespace BelbeVex
 			//
 			InitializeComponent();
 
-			// Check for database connection
+			// Check for database connection; the form closes as soon as it is shown
 			if (DatabasePeer.Initialized == false)
 			{
 				MessageBox.Show("No connection to Database!");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 				return;
 			}
 
 			if (DatabasePeer.DataConnection.IsSQLConnection == false)
 			{
 				MessageBox.Show("A SQL Database connection is required!");
-				this.Close();
+				this.Load += delegate { this.Close(); };
 				return;
 			}
 
@@ -71,8 +71,10 @@ namespace BelbeVex
 			delegate (object sender1, RunWorkerCompletedEventArgs e1)
 			{
 				// Raised on the UI thread when the worker was started from it, so filling the tree
-				// here is allowed. If the query throws, m_styles_holder keeps its earlier empty
-				// list and the tree stays empty.
+				// here is allowed. If the query throws, its message is shown, m_styles_holder keeps
+				// its earlier empty list and the tree stays empty.
+				if (e1.Error != null)
+					MessageBox.Show(e1.Error.Message);
 				FillList();
 				this.backgroundWorkerProgressBar.Style = ProgressBarStyle.Blocks;
 			}

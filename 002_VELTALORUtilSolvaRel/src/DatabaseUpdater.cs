@@ -84,6 +84,10 @@ namespace VELTALOR.Util.SolvaRel
 				// and retry to look for updates on another mirror
 				return DownloadDatabaseUpdates();
 			}
+			finally
+			{
+				request.Dispose();
+			}
 		}
 	}
 }

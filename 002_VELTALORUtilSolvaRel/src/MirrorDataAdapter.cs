@@ -69,16 +69,18 @@ namespace VELTALOR.Util.SolvaRel
 			DataAdapter.InsertCommand.Parameters.Clear();
 			DataAdapter.InsertCommand.Parameters.Add("MirrorId", DbType.Int32).Value = DBNull.Value;
 			DataAdapter.InsertCommand.Parameters.Add("Name", DbType.String).Value = mirror.Name;
-			DataAdapter.InsertCommand.Parameters.Add("PictureUrl", DbType.Boolean).Value = mirror.PictureUrl;
-			DataAdapter.InsertCommand.Parameters.Add("UpdateUrl", DbType.Boolean).Value = mirror.UpdateUrl;
-			DataAdapter.InsertCommand.Parameters.Add("LastUpdate", DbType.Boolean).Value = mirror.LastUpdate;
+			DataAdapter.InsertCommand.Parameters.Add("PictureUrl", DbType.String).Value = mirror.PictureUrl;
+			DataAdapter.InsertCommand.Parameters.Add("UpdateUrl", DbType.String).Value = mirror.UpdateUrl;
+			DataAdapter.InsertCommand.Parameters.Add("LastUpdate", DbType.DateTime).Value = mirror.LastUpdate;
 
 			return DataAdapter.InsertCommand;
 		}
 
 		private static SQLiteCommand GetUpdateCommand(Mirror mirror)
 		{
-			return GetInsertCommand(mirror);
+			SQLiteCommand command = GetInsertCommand(mirror);
+			command.Parameters["MirrorId"].Value = mirror.MirrorId;
+			return command;
 		}
 
 		private static SQLiteCommand GetDeleteCommand(Mirror mirror)

@@ -21,9 +21,9 @@ namespace VELTALOR.Database
 namespace VELTALOR.Database.Attributes
 {
 	/// <summary>
-	/// Marks a property that is stored in the table column of the same name
+	/// Marks a property or field that is stored in the table column of the same name
 	/// </summary>
-	[AttributeUsage(AttributeTargets.Property)]
+	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
 	public class DataElement : Attribute
 	{
 	}

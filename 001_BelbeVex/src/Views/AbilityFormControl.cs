@@ -83,6 +83,7 @@ namespace BelbeVex.Views
 				// new id from the record.
 				this.abilityIconPreview.SetIconRow(this.CurrentAbility.IconID);
 			}
+            iconSelector.Dispose();
 		}
         private void selectImplementationButton_Click(object sender, EventArgs e)
         {
@@ -91,6 +92,7 @@ namespace BelbeVex.Views
             {
                 this.ability_implementation_textbox.Text = abilityImplementationSelector.CurrentSelectedValue;
             }
+            abilityImplementationSelector.Dispose();
         }
         #region Data validation
         internal override bool ValidateObject()

@@ -75,7 +75,7 @@ namespace BelbeVex.Views
             worker.RunWorkerCompleted += (sernder2, e2) => {
                 Search();
                 statusProgressBar.Style = ProgressBarStyle.Blocks;
-                statusLabel.Text = "Ready";
+                statusLabel.Text = e2.Error == null ? "Ready" : e2.Error.Message;
             };
 
             worker.RunWorkerAsync();            
@@ -95,6 +95,8 @@ namespace BelbeVex.Views
             }
             catch (ReflectionTypeLoadException ex)
             {
+                // The types that did load are still listed.
+                AbilityTypes = ex.Types.Where(t => t != null && String.Equals(t.Namespace, nameSpace, StringComparison.Ordinal)).ToList();
                 MessageBox.Show(ex.Message);
             }
         }

@@ -183,9 +183,9 @@ namespace BelbeVex.Views
                     if(dataObject.CustomFields.Where(f => f.Name == field_name).Count() == 0)
                     {
 						PropertyInfo info = dataObject.GetType().GetProperty(field_name);
-						// Read-only or write-only properties are not offered, because the callback
-						// has to write back through the same PropertyInfo.
-						if (info.CanRead && info.CanWrite)
+						// Fields and read-only or write-only properties are not offered, because the
+						// callback has to write back through the same PropertyInfo.
+						if (info != null && info.CanRead && info.CanWrite)
 						{
 							// Converts the typed text to the member type and writes it back by
 							// reflection. On success every error mark on the form is cleared. On
@@ -206,7 +206,7 @@ namespace BelbeVex.Views
 								}
 							};
 
-                            dataObject.CustomFields.Add(new CustomField(field_name, info.GetValue(dataObject, null).ToString(), cb));
+                            dataObject.CustomFields.Add(new CustomField(field_name, Convert.ToString(info.GetValue(dataObject, null)), cb));
 						}
 					}
                 }
@@ -286,7 +286,7 @@ namespace BelbeVex.Views
                 if (control == null)
                 {
                     PropertyInfo info = dataObject.GetType().GetProperty(field_name);
-                    if (info.CanRead && info.CanWrite)
+                    if (info != null && info.CanRead && info.CanWrite)
                     {
                         MissingFieldsField.TextBoxCallback cb = (sender, value) =>
                         {
@@ -302,7 +302,7 @@ namespace BelbeVex.Views
                                 this.ObjectErrorProvider.SetError(sender, error);
                             }
                         };
-                        missingFields.Add(new MissingFieldsField(field_name, info.GetValue(dataObject, null).ToString(), cb));
+                        missingFields.Add(new MissingFieldsField(field_name, Convert.ToString(info.GetValue(dataObject, null)), cb));
                     }
                 }
             }
