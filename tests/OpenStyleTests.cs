@@ -116,7 +116,7 @@ public class OpenStyleTests : IDisposable
 		DBStyle shieldBash = DatabasePeer.Database.SelectObject<DBStyle>("Name = 'Shield Bash'");
 		OpenStyle openStyle = ShowLoaded();
 		TestEnvironment.Find<TabControl>(openStyle, "tabControl1").SelectedIndex = 1;
-		TreeView tree = TestEnvironment.Find<TreeView>(openStyle, "classStylesTreeNode");
+		TreeView tree = TestEnvironment.Find<TreeView>(openStyle, "classStylesTreeView");
 
 		Assert.Equal(new[] { "Cleric", "Mage", "Warrior" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
 		TreeNode warrior = tree.Nodes["Warrior"];

@@ -38,7 +38,7 @@ namespace BelbeVex
 			this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.classSelectionGridObjectId = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.classDataBindingSource = new System.Windows.Forms.BindingSource(this.components);
-			this.classStylesTreeNode = new System.Windows.Forms.TreeView();
+			this.classStylesTreeView = new System.Windows.Forms.TreeView();
 			this.loadButton = new System.Windows.Forms.Button();
 			this.cancelButton = new System.Windows.Forms.Button();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -170,7 +170,7 @@ namespace BelbeVex
 			this.tabPage2.Controls.Add(this.label1);
 			this.tabPage2.Controls.Add(this.classSelectorLabel);
 			this.tabPage2.Controls.Add(this.classSelectionGridView);
-			this.tabPage2.Controls.Add(this.classStylesTreeNode);
+			this.tabPage2.Controls.Add(this.classStylesTreeView);
 			resources.ApplyResources(this.tabPage2, "tabPage2");
 			this.tabPage2.Name = "tabPage2";
 			this.tabPage2.UseVisualStyleBackColor = true;
@@ -253,11 +253,11 @@ namespace BelbeVex
 			// 
 			this.classDataBindingSource.DataSource = typeof(VELTALOR.Database.DBStyle);
 			// 
-			// classStylesTreeNode
+			// classStylesTreeView
 			// 
-			resources.ApplyResources(this.classStylesTreeNode, "classStylesTreeNode");
-			this.classStylesTreeNode.Name = "classStylesTreeNode";
-			this.classStylesTreeNode.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.classStylesTreeNode_AfterSelect);
+			resources.ApplyResources(this.classStylesTreeView, "classStylesTreeView");
+			this.classStylesTreeView.Name = "classStylesTreeView";
+			this.classStylesTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.classStylesTreeView_AfterSelect);
 			// 
 			// loadButton
 			// 
@@ -376,7 +376,7 @@ namespace BelbeVex
 			this.MinimizeBox = false;
 			this.Name = "OpenStyle";
 			this.ShowInTaskbar = false;
-			this.Load += new System.EventHandler(this.OpenSpell_Load);
+			this.Load += new System.EventHandler(this.OpenStyle_Load);
 			this.tabControl1.ResumeLayout(false);
 			this.tabPage1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.selectionGridView)).EndInit();
@@ -411,7 +411,7 @@ namespace BelbeVex
 		private System.Windows.Forms.Button searchByIconId_button;
 		private RegExControls.RegExTextBox iconId_textbox;
 		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.TreeView classStylesTreeNode;
+		private System.Windows.Forms.TreeView classStylesTreeView;
 		private System.Windows.Forms.Label classSelectorLabel;
 		private System.Windows.Forms.DataGridView classSelectionGridView;
 		private System.Windows.Forms.BindingSource classDataBindingSource;

@@ -44,7 +44,7 @@ namespace BelbeVex
 			m_sortOrder = SortOrder.Ascending;
 		}
 
-		private void OpenSpell_Load(object sender, EventArgs e)
+		private void OpenStyle_Load(object sender, EventArgs e)
 		{
 			if (!DatabasePeer.Initialized)
 			{
@@ -185,7 +185,7 @@ namespace BelbeVex
 			foreach (eCharacterClass className in Enum.GetValues(typeof(eCharacterClass)).Cast<eCharacterClass>().ToList().OrderBy(c => c.ToString()))
 			{
 				List<DBStyle> classStyles = (from s in m_styles_holder where s.ClassId == (int) className orderby s.SpecLevelRequirement select s).ToList();
-				TreeNode classNode = classStylesTreeNode.Nodes.Add(className.ToString(), className.ToString());
+				TreeNode classNode = classStylesTreeView.Nodes.Add(className.ToString(), className.ToString());
 				classNode.Tag = className;
 
 				foreach (DBStyle style in classStyles)
@@ -212,7 +212,7 @@ namespace BelbeVex
 			}
 		}
 
-		private void classStylesTreeNode_AfterSelect(object sender, TreeViewEventArgs e)
+		private void classStylesTreeView_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 			var tView = sender as TreeView;
 			TreeNode node = tView.SelectedNode;

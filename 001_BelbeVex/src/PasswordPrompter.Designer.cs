@@ -30,7 +30,7 @@ namespace BelbeVex
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PasswordPrompter));
             this.message_label = new System.Windows.Forms.Label();
-            this.poassword_textbox = new System.Windows.Forms.TextBox();
+            this.password_textbox = new System.Windows.Forms.TextBox();
             this.accept_button = new System.Windows.Forms.Button();
             this.cancel_button = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -40,10 +40,10 @@ namespace BelbeVex
             resources.ApplyResources(this.message_label, "message_label");
             this.message_label.Name = "message_label";
             // 
-            // poassword_textbox
+            // password_textbox
             // 
-            resources.ApplyResources(this.poassword_textbox, "poassword_textbox");
-            this.poassword_textbox.Name = "poassword_textbox";
+            resources.ApplyResources(this.password_textbox, "password_textbox");
+            this.password_textbox.Name = "password_textbox";
             // 
             // accept_button
             // 
@@ -69,7 +69,7 @@ namespace BelbeVex
             this.CancelButton = this.cancel_button;
             this.Controls.Add(this.cancel_button);
             this.Controls.Add(this.accept_button);
-            this.Controls.Add(this.poassword_textbox);
+            this.Controls.Add(this.password_textbox);
             this.Controls.Add(this.message_label);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -85,7 +85,7 @@ namespace BelbeVex
         #endregion
 
         private System.Windows.Forms.Label message_label;
-        private System.Windows.Forms.TextBox poassword_textbox;
+        private System.Windows.Forms.TextBox password_textbox;
         private System.Windows.Forms.Button accept_button;
         private System.Windows.Forms.Button cancel_button;
     }

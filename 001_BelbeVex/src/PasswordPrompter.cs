@@ -24,7 +24,7 @@ namespace BelbeVex
         private void accept_button_Click(Object sender, EventArgs e)
         {
             // Captured before closing so Prompt can read it after ShowDialog returns.
-            m_password = poassword_textbox.Text;
+            m_password = password_textbox.Text;
             DialogResult = System.Windows.Forms.DialogResult.OK;
 
             Close();

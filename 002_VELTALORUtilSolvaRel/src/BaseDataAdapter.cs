@@ -46,7 +46,7 @@ namespace VELTALOR.Util.SolvaRel
 			if (m_initialized)
 				return;
 
-			DataDirectory = SolvaRel.GetUserDataDirecotry();
+			DataDirectory = SolvaRel.GetUserDataDirectory();
 			DatabaseFile = new FileInfo(DataDirectory.FullName + Path.DirectorySeparatorChar + BaseDataAdapter.databaseFileName);
 			bool createDatabase = false;
 

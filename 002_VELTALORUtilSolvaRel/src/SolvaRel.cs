@@ -35,7 +35,7 @@ namespace VELTALOR.Util.SolvaRel
 		/// <summary>
 		/// Folder "SolvaRel" in the user's local application data, created when missing
 		/// </summary>
-		public static DirectoryInfo GetUserDataDirecotry()
+		public static DirectoryInfo GetUserDataDirectory()
 		{
 			DirectoryInfo directory = new DirectoryInfo(Path.Combine(
 				Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "SolvaRel"));

@@ -72,7 +72,7 @@ namespace BelbeVex.Views
 
             // The worker is created on the UI thread, so this handler runs there. Filling the tree
             // belongs here and not in DoWork.
-            worker.RunWorkerCompleted += (sernder2, e2) => {
+            worker.RunWorkerCompleted += (sender2, e2) => {
                 Search();
                 statusProgressBar.Style = ProgressBarStyle.Blocks;
                 statusLabel.Text = e2.Error == null ? "Ready" : e2.Error.Message;
@@ -128,9 +128,9 @@ namespace BelbeVex.Views
                     }
                     break;
                 case eSortTypesBy.Name:
-                    var orderdtypes = SearchResults.OrderBy(s => s.Name).ToList();
+                    var orderedTypes = SearchResults.OrderBy(s => s.Name).ToList();
 
-                    foreach (var ability in orderdtypes)
+                    foreach (var ability in orderedTypes)
                     {
                     TreeNode node = new TreeNode(ability.Name);
                         node.Tag = ability.FullName;
