@@ -123,7 +123,7 @@ namespace BelbeVex
 
 		private void searchStyleValue_KeyDown(object sender, KeyEventArgs e)
 		{
-			if ((e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Return))
+			if (e.KeyCode == Keys.Return)
 			{
 				Search(searchKeywords.Text);
 				e.Handled = true;
@@ -149,8 +149,7 @@ namespace BelbeVex
 				// A style matches if its ID text equals the keyword exactly or its name contains
 				// the keyword, case-sensitively. For example, "12" finds ID 12 and any name
 				// containing "12".
-				IList<DBStyle> data = (from style in m_styles_holder where (style.ID.ToString().Equals(keyword) || style.Name.Contains(keyword)) select style).ToList();
-				m_search_style_result_holder = data;
+				m_search_style_result_holder = (from style in m_styles_holder where (style.ID.ToString().Equals(keyword) || style.Name.Contains(keyword)) select style).ToList();
 			}
 
 			// Every search re-applies the current sort column and order, which also resets paging.
@@ -182,7 +181,7 @@ namespace BelbeVex
 
 			// Classes are added alphabetically by enum name. Within a class, styles are ordered by
 			// spec level, so each spec node lists its styles in level order.
-			foreach (eCharacterClass className in Enum.GetValues(typeof(eCharacterClass)).Cast<eCharacterClass>().ToList().OrderBy(c => c.ToString()))
+			foreach (eCharacterClass className in Enum.GetValues(typeof(eCharacterClass)).Cast<eCharacterClass>().OrderBy(c => c.ToString()))
 			{
 				List<DBStyle> classStyles = (from s in m_styles_holder where s.ClassId == (int) className orderby s.SpecLevelRequirement select s).ToList();
 				TreeNode classNode = classStylesTreeView.Nodes.Add(className.ToString(), className.ToString());
@@ -224,7 +223,7 @@ namespace BelbeVex
 			else if (node.Tag is int)
 			{
 				DBStyle style = (from s in m_styles_holder where s.StyleID == ((int) node.Tag) select s).First();
-				classSelectorLabel.Text = string.Format("You selected Style \"{0}\" from class \"{1}\".", style.Name, ((eCharacterClass) ((byte) style.ClassId)).ToString());
+				classSelectorLabel.Text = string.Format("You selected Style \"{0}\" from class \"{1}\".", style.Name, ((eCharacterClass) style.ClassId).ToString());
 				// Clears the grid so a row entered later does not override the style chosen in the
 				// tree.
 				m_classStylesDataTable.Clear();

@@ -298,11 +298,11 @@ namespace BelbeVex
                         if (item.IsWeapon)
                         {
                             //categorize weapons by Hand
-                            if (!categoryNode.Nodes.ContainsKey(item.WeaponHandName.ToString()))
+                            if (!categoryNode.Nodes.ContainsKey(item.WeaponHandName))
                             {
-                                categoryNode.Nodes.Add(item.WeaponHandName.ToString(), item.WeaponHandName.ToString());
+                                categoryNode.Nodes.Add(item.WeaponHandName, item.WeaponHandName);
                             }
-                            categoryNode.Nodes[item.WeaponHandName.ToString()].Nodes.Add(string.Format("{0} (ID: {1})", item.Name, item.ModelId)).Tag = item;
+                            categoryNode.Nodes[item.WeaponHandName].Nodes.Add(string.Format("{0} (ID: {1})", item.Name, item.ModelId)).Tag = item;
                         }
                         else
                         {

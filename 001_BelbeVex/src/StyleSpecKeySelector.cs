@@ -89,7 +89,7 @@ namespace BelbeVex
 				return;
 
 			// Classes are ordered by their enum name, not their numeric value.
-			foreach (VELTALOR.GS.eCharacterClass className in Enum.GetValues(typeof(VELTALOR.GS.eCharacterClass)).Cast<VELTALOR.GS.eCharacterClass>().OrderBy(c => c.ToString()).ToList())
+			foreach (VELTALOR.GS.eCharacterClass className in Enum.GetValues(typeof(VELTALOR.GS.eCharacterClass)).Cast<VELTALOR.GS.eCharacterClass>().OrderBy(c => c.ToString()))
 			{
 				// Within a class, keys are listed by SpecLevelRequirement.
 				var filteredStyles = m_styles_holder.Where(s => s.ClassId == (int)className).OrderBy(s => s.SpecLevelRequirement).ToList();

@@ -239,9 +239,7 @@ namespace VELTALOR.Util.SolvaRel
 				try
 				{
 					saveCommand.Connection.Open();
-					int returned = saveCommand.ExecuteNonQuery();
-
-					return returned > 0 ? true : false;
+					return saveCommand.ExecuteNonQuery() > 0;
 				}
 				catch
 				{

@@ -60,8 +60,7 @@ namespace VELTALOR.Util.SolvaRel
 
 		private static SQLiteCommand GetSelectCommand()
 		{
-			SQLiteCommand command = DataAdapter.SelectCommand;
-			return command;
+			return DataAdapter.SelectCommand;
 		}
 
 		private static SQLiteCommand GetInsertCommand(Mirror mirror)
